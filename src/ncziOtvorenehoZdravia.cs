@@ -233,7 +233,7 @@ namespace OtvoreneZdravie
                 return Task.FromResult(new GetPatientPresenceConfirmationResponse()
                 {
                     IsPresent = confirmation != null,
-                    XmlConfirmation = confirmation
+                    XmlConfirmation = confirmation ?? ""
                 });
             }
             catch (Exception e)
