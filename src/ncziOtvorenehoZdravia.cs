@@ -113,7 +113,7 @@ namespace OtvoreneZdravie
                     {
                         using (new PerfTimeLogger("TokenValidation", MetricsRegistry.Ecc.Performance))
                         {
-                            if ((_token.ValidTo - DateTime.Now).Minutes < 5)
+                            if ((_token.ValidTo.ToUniversalTime() - DateTime.UtcNow).TotalMinutes < 5)
                             {
                                 _logger.Debug("token expires and so will be renewed");
                                 _token = null;
@@ -219,7 +219,7 @@ namespace OtvoreneZdravie
                 {
                     confirmation =
                         _ecc.GetPatientData(allPatientData,
-                            PresenceConfirmationLevel.PatientPresenceConfirmationLevel, null);
+                            PresenceConfirmationLevel.PatientPresenceConfirmationLevel, request.Chalenge);
                 }
                 else
                 {

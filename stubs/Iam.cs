@@ -1,5 +1,5 @@
 // Stand-in for the IAM sign-in service (Iam.Common, Iam.Client): it issues a token for the
-// professional card that is in the reader, valid from now for one hour.
+// professional card that is in the reader, valid from now for one hour (in UTC, as a token keeps its times).
 using System;
 using System.Collections.ObjectModel;
 using System.IdentityModel.Tokens;
@@ -19,7 +19,7 @@ namespace Iam.Common
         public X509Certificate2 Certificate { get; }
         public string TargetService { get; }
         public override string Id { get; } = Guid.NewGuid().ToString("D");
-        public override DateTime ValidFrom { get; } = DateTime.Now;
+        public override DateTime ValidFrom { get; } = DateTime.UtcNow;
         public override DateTime ValidTo { get; }
         public override ReadOnlyCollection<SecurityKey> SecurityKeys { get; } = new ReadOnlyCollection<SecurityKey>(new SecurityKey[0]);
     }

@@ -1,16 +1,19 @@
 using eHealth.Security.Esid;
 using Google.Protobuf;
 using Grpc.Core;
+using Iam.Common;
 using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Text;
 using System.Xml;
+using System.Xml.Linq;
 using Xunit;
 
 namespace OtvoreneZdravie.Tests
@@ -119,6 +122,7 @@ namespace OtvoreneZdravie.Tests
             var confirmation = _client.GetPatientPresenceConfirmation(request);
             Assert.True(confirmation.IsPresent);
             Assert.Contains(">" + level + "<", confirmation.XmlConfirmation);
+            Assert.Equal(chalenge, XElement.Parse(confirmation.XmlConfirmation).Element("Challenge").Value);
             WithCard("PatientCard", null, () => Assert.False(_client.GetPatientPresenceConfirmation(request).IsPresent));
         }
 
@@ -205,6 +209,33 @@ namespace OtvoreneZdravie.Tests
                 Assert.NotEqual(before, _impl.token.Id);
                 Assert.Equal(other.Thumbprint, _impl.CertIssuer().Thumbprint);
             });
+        }
+
+        // an IAM token for the card with an hour and two minutes left, its ValidTo in UTC
+        private class TokenForAnHourAndTwoMinutes : IamAuthenticationToken
+        {
+            public TokenForAnHourAndTwoMinutes(X509Certificate2 card) : base(card, "test") { }
+            public override DateTime ValidTo { get; } = DateTime.UtcNow.AddMinutes(62);
+        }
+
+        [Fact]
+        public void TokenIsKeptUntilItNearsItsEnd()
+        {
+            // on a PC in Slovakia, an hour or two ahead of UTC
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Europe/Bratislava");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                var token = new TokenForAnHourAndTwoMinutes(Card("HealthProfessionalCard"));
+                typeof(NcziCryptoImpl).GetField("_token", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(_impl, token);
+                Assert.Same(token, _impl.token);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+            }
         }
 
         [Fact]
