@@ -301,7 +301,7 @@ namespace OtvoreneZdravie
             }
             finally
             {
-                MutexSignByHealthProfessional.Release();
+                MutexSignXmlDocumentByHealthProfessional.Release();
             }
         }
 
