@@ -55,7 +55,7 @@ namespace OtvoreneZdravie
                 {
                     IdZdravotnehoPracovnika = SafeGetHealthProfessionalIdentifier();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     return "!";
                 }
@@ -82,7 +82,7 @@ namespace OtvoreneZdravie
                 {
                     IdZdravotnehoPracovnika = SafeGetHealthProfessionalIdentifier();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     return;
                 }
@@ -131,8 +131,7 @@ namespace OtvoreneZdravie
                         _logger.Info("requesting new token with GetSamlTokenForHealthProfessional");
                         using (new PerfTimeLogger("GetSamlTokenForHealthProfessional", MetricsRegistry.Ecc.Performance))
                         {
-                            var token = (IamAuthenticationToken)_ecc.GetSamlTokenForHealthProfessional(ConfigurationManager.AppSettings["TargetServiceIdentifier"]);
-                            _token = token;
+                            _token = _ecc.GetSamlTokenForHealthProfessional(ConfigurationManager.AppSettings["TargetServiceIdentifier"]);
                             _certIssuer = SCManager.GetHealthProfessionalCertificate(CertificatePurpose.eGovernmentUsage, CertificateStoreType.SmartCard);
                             _logger.Debug(_certIssuer);
                         }
@@ -262,7 +261,7 @@ namespace OtvoreneZdravie
         {
             try
             {
-                var signed = await SafeSignByHealthProfessional(Encoding.Default.GetBytes("test"));
+                await SafeSignByHealthProfessional(Encoding.Default.GetBytes("test"));
             }
             catch (Exception e)
             {
@@ -479,16 +478,13 @@ namespace OtvoreneZdravie
 
         public byte[] SafeDecryptDataForHealthProfessional(byte[] data)
         {
-            byte[] decrypted;
             try
             {
                 MutexDecryptDataForHealthProfessional.Wait();
                 using (new PerfTimeLogger("DecryptDataForHealthProfessional", MetricsRegistry.Ecc.Performance))
                 {
-                    decrypted = ecc.DecryptDataForHealthProfessional(data);
+                    return ecc.DecryptDataForHealthProfessional(data);
                 }
-
-                return decrypted;
             }
             catch (Exception e)
             {
