@@ -373,7 +373,7 @@ namespace OtvoreneZdravie
             return Task.FromResult(new Empty());
         }
 
-        #region prelievacie obalky pre beh bez grcpc bez konverzii a overeni
+        #region prelievacie obalky pre beh bez grpc bez konverzii a overeni
 
         public byte[] EncryptForNzis(byte[] data)
         {
@@ -442,14 +442,14 @@ namespace OtvoreneZdravie
             }
         }
 
-        private async Task<byte[]> SafeSignByHealthProfessional(byte[] getBytes)
+        private async Task<byte[]> SafeSignByHealthProfessional(byte[] data)
         {
             try
             {
                 await MutexSignByHealthProfessional.WaitAsync();
                 using (new PerfTimeLogger("SignByHealthProfessional", MetricsRegistry.Ecc.Performance))
                 {
-                    return _ecc.SignByHealthProfessional(getBytes);
+                    return _ecc.SignByHealthProfessional(data);
                 }
             }
             finally
