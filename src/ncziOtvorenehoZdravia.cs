@@ -3,7 +3,6 @@ using CertificatesDll.Commons.EntityManager;
 using Google.Protobuf;
 using Grpc.Core;
 using Iam.Client;
-using Iam.Common;
 using LazyCache;
 using NLog;
 using System;
